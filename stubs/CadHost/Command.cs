@@ -114,7 +114,7 @@ namespace RootPro.RootProCAD.Command
 	public class ShapeGroupParameterItem : ParameterItem
 	{
 		public override ParameterItemType ParameterType { get { return ParameterItemType.ShapeGroup; } }
-		public SelectedShapeCollection SelectedShapes { get; set; } = new SelectedShapeCollection();
+		public SelectedShapeCollection SelectedShapes { get; } = new SelectedShapeCollection();
 	}
 
 	public class SelectedShapeCollection : List<SelectedShape>

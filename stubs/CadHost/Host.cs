@@ -73,7 +73,7 @@ namespace CadHost
 		public void Select(IEnumerable<int> numbers)
 		{
 			ShapeGroupParameterItem item = RunningItem<ShapeGroupParameterItem>();
-			item.SelectedShapes = new SelectedShapeCollection();
+			item.SelectedShapes.Clear();
 			item.SelectedShapes.AddRange(numbers.Select(n => new SelectedShape { Layout = new Layout(), Shape = Shapes[n - 1] }));
 			CommandManager.ChangeParameter(item.ID);
 		}
