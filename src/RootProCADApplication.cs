@@ -27,11 +27,11 @@ private string commandName2 = "図面データ中の図形の数";	// 図面デ�
 private System.String commandResistName = "ShapeCounterCS";
 
 /// <summary>
-/// Parameter IDs must stay distinct: command_ParameterChanged reads the output list by palamId0 and
-/// reacts only to shape selection under palamId1.
+/// Parameter IDs must stay distinct: command_ParameterChanged reads the output list by paramId0 and
+/// reacts only to shape selection under paramId1.
 /// </summary>
-private System.Int32 palamId0 = 0;
-private System.Int32 palamId1 = 1;
+private System.Int32 paramId0 = 0;
+private System.Int32 paramId1 = 1;
 
 /// <summary>
 /// One counter per shape class, reset by ClearShapeCount and printed by GetShapeCountText. A new
@@ -90,7 +90,7 @@ private void RootProCADApplication_Startup(object sender, EventArgs e)
 	CommandParameterGroupCollection cpgs = cmdShapeCount.ParameterGroups;														// コマンドパラメータ群
 	// The list parameter is added first, so its initial selection is in place before any shape
 	// selection can fire ParameterChanged.
-	CommandParameterGroup cpg1 = cpgs.Add(ParameterItemType.List, palamId0, "出力先");		// 出力先／Output
+	CommandParameterGroup cpg1 = cpgs.Add(ParameterItemType.List, paramId0, "出力先");		// 出力先／Output
 	// Only the first item of the new group is used; it holds the file-or-clipboard choice.
 	ListParameterItem lpi = (ListParameterItem)cpg1.Items[0];  	// 最初のアイテム
 	string[] itemStrings = { "ファイル", "クリップボード" };									// ファイル／クリップボード
@@ -98,9 +98,9 @@ private void RootProCADApplication_Startup(object sender, EventArgs e)
 	// Index 0 maps to file output and index 1 to clipboard, which matches the mode values
 	// OutShapeCount expects.
 	lpi.SelectedIndex = 0;                    				// 初期値：ファイル／File
-	// Selecting shapes in this group raises ParameterChanged with palamId1, which starts the
+	// Selecting shapes in this group raises ParameterChanged with paramId1, which starts the
 	// count.
-	CommandParameterGroup cpg2 = cpgs.Add(ParameterItemType.ShapeGroup, palamId1, "図形" );  // 図形／Shape
+	CommandParameterGroup cpg2 = cpgs.Add(ParameterItemType.ShapeGroup, paramId1, "図形" );  // 図形／Shape
 
 	// パラメータ変化時に呼ばれるイベントハンドラを指定 Command parameter change event handler
 	cmdShapeCount.ParameterChanged += new CommandParameterChangedEventHandler(command_ParameterChanged);
@@ -172,20 +172,20 @@ partial class RootProCADApplication
 		Command command = (Command)sender;            // 引数senderをCommandオブジェクトに変換する arg sender Cast Command type
 		// Every parameter change arrives here, including edits to the output list, so the ID is
 		// checked before any counting.
-		System.Int32 ParameterID = e.ParameterID;     // パラメータ番号の取得 PalamId 
+		System.Int32 ParameterID = e.ParameterID;     // パラメータ番号の取得 ParamId 
 
 		// 変化したパラメータ項目の取得 Get the changed parameter item
 		ParameterItem cpm = command.GetParameterItemByID(ParameterID);
 
 		// Changing only the output list does nothing; counting happens only once a shape selection
 		// arrives.
-		if (ParameterID == palamId1 &&
+		if (ParameterID == paramId1 &&
 			cpm.ParameterType == ParameterItemType.ShapeGroup)	// 図形／Shape
 		{
 			// マウスカーソル形状を砂時計にする
 			Cursor.Current = Cursors.WaitCursor;						// 一時待機
 
-			//ユーザ定義変数 PalamId0に「出力先」がセットされている。
+			//ユーザ定義変数 ParamId0に「出力先」がセットされている。
 
 			// 初期化 Initializer
 			ClearShapeCount();
@@ -216,7 +216,7 @@ partial class RootProCADApplication
 			int mode = 0;
 			// The output choice is read when the selection arrives, not when the list changes, so
 			// the latest choice applies.
-			ParameterItem cpm0 = command.GetParameterItemByID(palamId0);	// 出力先 Get the output destination
+			ParameterItem cpm0 = command.GetParameterItemByID(paramId0);	// 出力先 Get the output destination
 			// If this parameter is not a list, mode stays 0 and output goes to a file.
 			if (cpm0.ParameterType == ParameterItemType.List)	// リスト／List
 			{
