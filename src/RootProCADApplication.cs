@@ -24,7 +24,7 @@ private string commandName2 = "図面データ中の図形の数";	// 図面デ�
 /// The key the command is added, executed and removed under; MacroCommand1 runs it by this name, so
 /// all three uses must match.
 /// </summary>
-private System.String commandResistName = "ShapeCounterCS";
+private System.String commandRegisterName = "ShapeCounterCS";
 
 /// <summary>
 /// Parameter IDs must stay distinct: command_ParameterChanged reads the output list by paramId0 and
@@ -80,7 +80,7 @@ private void RootProCADApplication_Startup(object sender, EventArgs e)
 	CommandManager.AddMacroCommand(commandName2, mcc2);
 	
 	// 選択図形数の表示コマンドの作成 Get selected shape count
-	Command cmdShapeCount = CommandManager.AddCommand(commandResistName);
+	Command cmdShapeCount = CommandManager.AddCommand(commandRegisterName);
 	
 	// The command shows the same label as the selection macro, so both read as one feature in the
 	// interface.
@@ -117,7 +117,7 @@ private void RootProCADApplication_Shutdown(object sender, EventArgs e)
 	CommandManager.RemoveMacroCommand(new MacroCommandCallback(MacroCommand2));
 
 	// 選択図形のサンプルコマンドを削除する Remove command registration command
-	CommandManager.RemoveCommand(commandResistName);
+	CommandManager.RemoveCommand(commandRegisterName);
 }
 		/// <summary>
 		/// Hooks Startup and Shutdown; FinishInitialization calls this before it raises Startup, so
@@ -143,7 +143,7 @@ partial class RootProCADApplication
 	private void MacroCommand1()
 	{
 		// 選択図形の数取得を登録したコマンドを実行する Execute macro command
-		CommandManager.ExecuteCommand(commandResistName);
+		CommandManager.ExecuteCommand(commandRegisterName);
 	}
 	
 	/// <summary>
