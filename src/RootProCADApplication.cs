@@ -200,9 +200,6 @@ partial class RootProCADApplication
 			{
 				SelectedShape ss = selectedShapes[idx];
 
-				// Layout is read but not used; every selected shape is counted no matter which
-				// layout it sits on.
-				Layout layout = ss.Layout;
 				// 選択図形 Selected shape
 				Shape shape = ss.Shape;
 				

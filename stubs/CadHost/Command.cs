@@ -123,7 +123,6 @@ namespace RootPro.RootProCAD.Command
 
 	public class SelectedShape
 	{
-		public Layout Layout { get; set; }
 		public Shape Shape { get; set; }
 	}
 

@@ -28,10 +28,6 @@ namespace RootPro.RootProCAD
 		}
 	}
 
-	public class Layout
-	{
-	}
-
 	public abstract class Shape
 	{
 	}

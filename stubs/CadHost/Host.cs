@@ -74,7 +74,7 @@ namespace CadHost
 		{
 			ShapeGroupParameterItem item = RunningItem<ShapeGroupParameterItem>();
 			item.SelectedShapes.Clear();
-			item.SelectedShapes.AddRange(numbers.Select(n => new SelectedShape { Layout = new Layout(), Shape = Shapes[n - 1] }));
+			item.SelectedShapes.AddRange(numbers.Select(n => new SelectedShape { Shape = Shapes[n - 1] }));
 			CommandManager.ChangeParameter(item.ID);
 		}
 
